@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class AuSound : MonoBehaviour
+{
+	public AudioClip br;
+
+	public bool AuS;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (HurtMan.CanUp == flag && An.GetCar == flag && !AuS)
+		{
+			((Component)this).audio.Play();
+			((Component)this).audio.loop = true;
+			AuS = true;
+		}
+		if (An.Win == flag)
+		{
+			((Component)this).audio.Stop();
+		}
+	}
+}

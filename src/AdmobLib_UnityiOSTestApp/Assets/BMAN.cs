@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class BMAN : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool BIn;
+
+	public bool a;
+
+	public bool CanUp;
+
+	public virtual void Start()
+	{
+		BMAN.BIn = false;
+		CanUp = false;
+		((Component)this).animation.Play("BIdle");
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void ApplyDamageG(bool B)
+	{
+	}
+
+	public virtual void ApplyDamageO(bool O)
+	{
+		((Component)this).animation.Play("BOut");
+	}
+
+	public virtual void ApplyDamageB(bool B)
+	{
+		bool flag = true;
+		if (B == flag && !CanUp)
+		{
+			FindClosestBody();
+			((Component)this).SendMessageUpwards("ApplyDamageC", (object)true);
+			((Component)this).animation.Play("BOPEN");
+			BMAN.BIn = true;
+			((MonoBehaviour)this).StartCoroutine(INCR());
+			((Component)this).collider.enabled = false;
+			CanUp = true;
+		}
+	}
+
+	public virtual GameObject FindClosestBody()
+	{
+		GameObject[] array = null;
+		array = GameObject.FindGameObjectsWithTag("Car1");
+		GameObject result = null;
+		float num = float.PositiveInfinity;
+		Vector3 position = ((Component)this).transform.position;
+		for (int i = 0; i < array.Length; i++)
+		{
+			Vector3 offset = array[i].transform.position - position;
+			float sqrMagnitude = offset.sqrMagnitude;
+			if (!(sqrMagnitude >= num))
+			{
+				result = array[i];
+				num = sqrMagnitude;
+				((Component)this).transform.position = result.transform.position;
+				((Component)this).transform.rotation = result.transform.rotation;
+			}
+		}
+		return result;
+	}
+
+	public virtual IEnumerator INCR()
+	{
+		yield return new WaitForSeconds(2f);
+		((Component)this).animation.Play("INCAR");
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CamChange : MonoBehaviour
+{
+	public GUITexture StopButton;
+
+	public bool camc;
+
+	public Camera camera1;
+
+	public Camera camera2;
+
+	public Camera camera3;
+
+	public Camera camera4;
+
+	public Camera camera5;
+
+	public int ChangeCam;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (An.Win == flag)
+		{
+			ChangeCam = 5;
+		}
+		if (!An.GetCar && !An.Win)
+		{
+			ChangeCam = 0;
+		}
+		int touchCount = Input.touchCount;
+		if (touchCount > 0)
+		{
+			for (int i = 0; i < touchCount; i++)
+			{
+				Touch touch = Input.GetTouch(i);
+				if (((GUIElement)StopButton).HitTest(touch.position) && !camc)
+				{
+					camc = true;
+					ChangeCam++;
+				}
+				if (Input.GetTouch(0).phase == TouchPhase.Ended)
+				{
+					camc = false;
+				}
+			}
+		}
+		if (ChangeCam == 0)
+		{
+			((Behaviour)camera1).enabled = true;
+			((Behaviour)camera2).enabled = false;
+			((Behaviour)camera3).enabled = false;
+			((Behaviour)camera4).enabled = false;
+			((Behaviour)camera5).enabled = false;
+		}
+		if (An.GetCar == flag && !An.Win && (ChangeCam == 1 || An.GetCar == flag))
+		{
+			((Behaviour)camera1).enabled = false;
+			((Behaviour)camera2).enabled = true;
+			((Behaviour)camera3).enabled = false;
+			((Behaviour)camera4).enabled = false;
+			((Behaviour)camera5).enabled = false;
+		}
+		if (ChangeCam == 2)
+		{
+			((Behaviour)camera1).enabled = false;
+			((Behaviour)camera2).enabled = false;
+			((Behaviour)camera3).enabled = true;
+			((Behaviour)camera4).enabled = false;
+			((Behaviour)camera5).enabled = false;
+		}
+		if (ChangeCam == 3)
+		{
+			((Behaviour)camera1).enabled = false;
+			((Behaviour)camera2).enabled = false;
+			((Behaviour)camera3).enabled = false;
+			((Behaviour)camera4).enabled = true;
+			((Behaviour)camera5).enabled = false;
+		}
+		if (ChangeCam == 4)
+		{
+			ChangeCam = 1;
+		}
+		if (ChangeCam == 5)
+		{
+			((Behaviour)camera1).enabled = false;
+			((Behaviour)camera2).enabled = false;
+			((Behaviour)camera3).enabled = false;
+			((Behaviour)camera4).enabled = false;
+			((Behaviour)camera5).enabled = true;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CarAnFast : MonoBehaviour
+{
+	public float Speeds = 0.5f;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		((Component)this).animation["CarAn"].speed = Speeds;
+	}
+}

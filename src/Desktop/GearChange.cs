@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GearChange : MonoBehaviour
+{
+    public GUITexture CButton;
+    [NonSerialized]
+    public static bool ChangeOk;
+    public bool cantouch;
+
+    public GearChange()
+    {
+    }
+
+    public virtual void Start()
+    {
+        ChangeOk = false;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (An.GetCar == flag)
+        {
+            int num = Input.touchCount;
+            if (num > 0)
+            {
+                for (int i = 0; i < num; ++i)
+                {
+                    Touch touch = Input.GetTouch(i);
+                    if (this.CButton.HitTest(touch.position))
+                    {
+                        if (!(ChangeOk || this.cantouch))
+                        {
+                            ChangeOk = true;
+                            this.cantouch = true;
+                        }
+                        if (ChangeOk == flag && !this.cantouch)
+                        {
+                            ChangeOk = false;
+                            this.cantouch = true;
+                        }
+                    }
+                    if (Input.GetTouch(0).phase == TouchPhase.Ended)
+                    {
+                        this.cantouch = false;
+                    }
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,169 @@
+[System.Serializable]
+public class CMenu3 : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.GUISkin StartSkin;
+    public UnityEngine.Texture BackGround;
+    public UnityEngine.GUISkin StartSkin2;
+    public UnityEngine.Vector2 Button1Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button1Size = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button2Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button3Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button4Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button5Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button6Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button7Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button8Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button9Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button10Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button11Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button12Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button13Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button14Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button15Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button16Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button17Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button18Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button19Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button20Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button21Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button22Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button23Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button24Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button25Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button26Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button27Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button28Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button29Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button30Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button31Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button32Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button33Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button34Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button35Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 Button36Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+
+    float baseW = 800;
+    float baseH = 480;
+    UnityEngine.Vector2 scale;
+    public UnityEngine.Vector2 Button37Pos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 ButtonNePos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 ButtonBaPos = new UnityEngine.Vector2(0.5f, 0.5f);
+    public UnityEngine.Vector2 ButtonBaSize = new UnityEngine.Vector2(0.5f, 0.5f);
+    public bool Test = false;
+    public UnityEngine.GUISkin StartSkin3;
+    bool Preload = false;
+    public override void Awake()
+    {
+        scale = new UnityEngine.Vector2(UnityScript.Lang.UnityBuiltins.parseFloat(UnityEngine.Screen.width) / baseW,
+                                  UnityScript.Lang.UnityBuiltins.parseFloat(UnityEngine.Screen.height) / baseH);
+    }
+    public override void Start()
+    {
+    }
+    public override void OnGUI()
+    {
+        bool testno = true;
+        UnityEngine.GUI.skin = StartSkin;
+        UnityEngine.GUIUtility.ScaleAroundPivot(scale, UnityEngine.Vector2.zero);
+        if ((LoadStage.level17go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                    15,
+                                    105,
+                                    Button1Size.x,
+                                    Button1Size.y),
+                                    "17"))
+            {
+                Menu1.levelgo = 17;
+                UnityEngine.MonoBehaviour.print("SETaaa");
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level18go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                115,
+                                105,
+                                Button1Size.x,
+                                Button1Size.y),
+                                "18"))
+            {
+                Menu1.levelgo = 18;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level19go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        215,
+                                        105,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "19"))
+            {
+                Menu1.levelgo = 19;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level20go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        315,
+                                        105,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "20"))
+            {
+                Menu1.levelgo = 20;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level21go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        15,
+                                        200,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "21"))
+            {
+                Menu1.levelgo = 21;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level22go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        115,
+                                        200,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "22"))
+            {
+                Menu1.levelgo = 22;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level23go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        215,
+                                        200,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "23"))
+            {
+                Menu1.levelgo = 23;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        if ((LoadStage.level24go == 1) || (Test == testno))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                        315,
+                                        200,
+                                        Button1Size.x,
+                                        Button1Size.y),
+                                        "24"))
+            {
+                Menu1.levelgo = 24;
+                UnityEngine.Application.LoadLevel("preload");
+            }
+        UnityEngine.GUI.skin = StartSkin2;
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(
+                                          Button10Pos.x - ButtonBaSize.x / 2,
+                                          Button10Pos.y - ButtonBaSize.y / 2,
+                                          ButtonBaSize.x,
+                                          ButtonBaSize.y),
+                                          ""))
+            UnityEngine.Application.LoadLevel("ChooseMenu");
+    }
+    public override void Main()
+    {
+    }
+}
