@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Open : MonoBehaviour
+{
+	public AudioClip DoorSound;
+
+	[NonSerialized]
+	public static bool OutS;
+
+	public bool a;
+
+	public virtual void Start()
+	{
+		Open.OutS = false;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (An.OpenD == flag && !a)
+		{
+			((Component)this).animation.Play("Open");
+			((Component)this).audio.PlayOneShot(DoorSound);
+		}
+		a = An.OpenD;
+		if (An.OutAn == flag && !Open.OutS)
+		{
+			((Component)this).animation.Play("Open");
+			((Component)this).audio.PlayOneShot(DoorSound);
+			Open.OutS = true;
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider c)
+	{
+		if (c.gameObject.tag == "Player")
+		{
+			An.InOk = true;
+		}
+	}
+
+	public virtual void OnTriggerExit(Collider c)
+	{
+		if (c.gameObject.tag == "Player")
+		{
+			An.InOk = false;
+		}
+	}
+}
