@@ -37,6 +37,8 @@ namespace UnityEngine
 
 		internal static int FrameCount;
 
+		private static string drawnBefore = string.Empty;
+
 		private static readonly List<(MonoBehaviour owner, IEnumerator routine, float wake, int frame)> routines = new List<(MonoBehaviour, IEnumerator, float, int)>();
 
 		private static readonly List<(GameObject gameObject, float at)> doomed = new List<(GameObject, float)>();
@@ -54,6 +56,7 @@ namespace UnityEngine
 			Said.Clear();
 			Click = null;
 			LevelAsked = null;
+			drawnBefore = string.Empty;
 		}
 
 		public static void Say(string line)
@@ -114,6 +117,16 @@ namespace UnityEngine
 			for (int i = 0; i < Touches.Count; i++)
 			{
 				Touches[i] = new Touch { fingerId = Touches[i].fingerId, position = Touches[i].position, phase = TouchPhase.Stationary };
+			}
+			foreach (Component component in Objects.SelectMany(o => o.components))
+			{
+				component.Report();
+			}
+			string drawn = string.Join(", ", Drawn.Select(d => d.Label));
+			if (drawn != drawnBefore)
+			{
+				Say("drawn: " + drawn);
+				drawnBefore = drawn;
 			}
 			foreach (var d in doomed.ToList())
 			{

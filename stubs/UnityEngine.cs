@@ -275,6 +275,10 @@ namespace UnityEngine
 		{
 			gameObject.SendMessageUpwards(methodName, value);
 		}
+
+		internal virtual void Report()
+		{
+		}
 	}
 
 	public class Transform : Component
@@ -301,24 +305,22 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		private bool on = true;
-
-		public bool enabled
-		{
-			get => on;
-			set
-			{
-				if (on != value && this is Camera)
-				{
-					Host.Say(name + (value ? ": on" : ": off"));
-				}
-				on = value;
-			}
-		}
+		public bool enabled = true;
 	}
 
 	public class Camera : Behaviour
 	{
+		private bool? told;
+
+		// A camera switched on or off in a frame is told once, at its end.
+		internal override void Report()
+		{
+			if (told.HasValue && told != enabled)
+			{
+				Host.Say(name + (enabled ? ": on" : ": off"));
+			}
+			told = enabled;
+		}
 	}
 
 	public class Collider : Behaviour
@@ -352,6 +354,10 @@ namespace UnityEngine
 
 		private int playedIn = -2;
 
+		private bool restarted;
+
+		private string told;
+
 		public AnimationState this[string name]
 		{
 			get
@@ -367,10 +373,7 @@ namespace UnityEngine
 		public void Play(string animation)
 		{
 			// Played again frame after frame, a clip is still one start.
-			if (animation != Playing || playedIn < Host.FrameCount - 1)
-			{
-				Host.Say(name + ": plays " + animation);
-			}
+			restarted |= playedIn < Host.FrameCount - 1;
 			Playing = animation;
 			playedIn = Host.FrameCount;
 		}
@@ -382,11 +385,18 @@ namespace UnityEngine
 
 		public void CrossFade(string animation, float fadeLength)
 		{
-			if (animation != Playing)
+			Playing = animation;
+		}
+
+		// The clip that plays at the end of a frame is told when it changed or was started again.
+		internal override void Report()
+		{
+			if (Playing != told || restarted)
 			{
-				Host.Say(name + ": plays " + animation);
-				Playing = animation;
+				Host.Say(name + ": plays " + Playing);
 			}
+			told = Playing;
+			restarted = false;
 		}
 	}
 
