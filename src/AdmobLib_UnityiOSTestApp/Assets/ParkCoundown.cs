@@ -10,16 +10,23 @@ public class ParkCoundown : MonoBehaviour
 	[NonSerialized]
 	public static int CoundownOk2;
 
-	public float Second;
+	private float second;
+
+	private int counted;
 
 	public virtual void Update()
 	{
-		Second += Time.deltaTime;
-		if (!(Second < 1f))
+		if (ParkCoundown.CoundownOk != counted)
 		{
-			Second -= 1f;
+			second = 0f;
+		}
+		second += Time.deltaTime;
+		if (!(second < 1f))
+		{
+			second -= 1f;
 			ParkCoundown.CoundownOk++;
 			ParkCoundown.CoundownOk2 = ParkCoundown.CoundownOk;
 		}
+		counted = ParkCoundown.CoundownOk;
 	}
 }
