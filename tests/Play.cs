@@ -7,7 +7,8 @@ using Xunit;
 // The scripts share static state: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts on an empty scene with every static of the game at its default, as a fresh start of the game.
+// Each test starts on an empty scene with every static of the game at its default, as a fresh start of the
+// game, builds the few objects its job needs as a scene would wire them, and runs frames of 1/30 s.
 public abstract class Play
 {
 	public const float Step = 1f / 30f;
@@ -24,6 +25,56 @@ public abstract class Play
 		}
 	}
 
+	// A script on an object of its own; each of its unset object, component, clip, skin and texture fields
+	// gets a blank one named after the field (a touch pad: 100x100 at the corner).
+	protected static T Make<T>(string name, string tag = "Untagged") where T : MonoBehaviour, new()
+	{
+		T script = new GameObject(name) { tag = tag }.AddComponent<T>();
+		foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			Type type = field.FieldType;
+			if (field.GetValue(script) == null && typeof(UnityEngine.Object).IsAssignableFrom(type))
+			{
+				object blank = type == typeof(GameObject) ? new GameObject(field.Name)
+					: typeof(Component).IsAssignableFrom(type) ? typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(field.Name), null)
+					: Activator.CreateInstance(type);
+				((UnityEngine.Object)blank).name = field.Name;
+				if (blank is GUITexture pad)
+				{
+					pad.pixelInset = new Rect(0f, 0f, 100f, 100f);
+				}
+				field.SetValue(script, blank);
+			}
+		}
+		return script;
+	}
+
+	// The man, W, L and K hidden as the scene has them.
+	protected static An Man()
+	{
+		An an = Make<An>("Man", "Player");
+		an.RunAnimSpeed = 2f;
+		an.W.active = an.L.active = an.K.active = false;
+		return an;
+	}
+
+	protected static GameMenu Menu()
+	{
+		GameMenu menu = Make<GameMenu>("GameMenu");
+		menu.Button1Pos = new Vector2(100f, 100f);
+		menu.Button2Pos = new Vector2(200f, 100f);
+		menu.Button3Pos = new Vector2(300f, 100f);
+		menu.Button4Pos = new Vector2(400f, 100f);
+		menu.Button1Size = menu.Button2Size = new Vector2(50f, 50f);
+		return menu;
+	}
+
+	protected static GameObject Car() => new GameObject("Car") { tag = "MyCar" };
+
+	protected static int Ads() => AdmobAdAndroid.Instance().Requests;
+
+	protected static int Told(string line) => Host.Said.Count(l => l == line);
+
 	protected static void Seconds(float seconds)
 	{
 		for (int i = (int)Math.Round(seconds / Step); i > 0; i--)
@@ -32,10 +83,10 @@ public abstract class Play
 		}
 	}
 
-	// Clicks the middle of the button drawn last frame with that label, on the next frame.
+	// Clicks the middle of the first button drawn last frame with that label, on the next frame.
 	protected static void Click(string label)
 	{
-		Rect place = Host.Buttons.Single(b => b.Label == label).Place;
+		Rect place = Host.Buttons.First(b => b.Label == label).Place;
 		Host.Click = new Vector2(place.x + place.width / 2f, place.y + place.height / 2f);
 		Host.Frame(Step);
 	}
@@ -43,4 +94,21 @@ public abstract class Play
 	protected static string[] Labels() => Host.Buttons.Select(b => b.Label).ToArray();
 
 	protected static T Skin<T>(string name) where T : UnityEngine.Object, new() => new T { name = name };
+
+	// A finger put on (or moved on) a touch pad, DX pixels right of its middle, for one frame.
+	protected static void Press(GUITexture pad, float dx = 0f)
+	{
+		int i = Host.Touches.FindIndex(t => t.fingerId == pad.GetHashCode());
+		Rect r = pad.pixelInset;
+		Touch touch = new Touch { fingerId = pad.GetHashCode(), position = new Vector2(r.x + r.width / 2f + dx, r.y + r.height / 2f), phase = i < 0 ? TouchPhase.Began : TouchPhase.Moved };
+		if (i < 0) Host.Touches.Add(touch); else Host.Touches[i] = touch;
+		Host.Frame(Step);
+	}
+
+	protected static void Lift(GUITexture pad)
+	{
+		int i = Host.Touches.FindIndex(t => t.fingerId == pad.GetHashCode());
+		Host.Touches[i] = new Touch { fingerId = pad.GetHashCode(), position = Host.Touches[i].position, phase = TouchPhase.Ended };
+		Host.Frame(Step);
+	}
 }
