@@ -179,7 +179,7 @@ namespace UnityEngine
 		}
 
 		// Unity finds a message by name: the most derived declaration, public or not.
-		internal static void Call(MonoBehaviour script, string message, params object[] args)
+		internal static bool Call(MonoBehaviour script, string message, params object[] args)
 		{
 			for (Type t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
 			{
@@ -194,9 +194,10 @@ namespace UnityEngine
 					{
 						ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 					}
-					return;
+					return true;
 				}
 			}
+			return false;
 		}
 
 		private static List<MonoBehaviour> Scripts() => Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();

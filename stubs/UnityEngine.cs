@@ -247,12 +247,17 @@ namespace UnityEngine
 
 		public void SendMessageUpwards(string methodName, object value)
 		{
+			bool heard = false;
 			for (Transform t = transform; t != null; t = t.parent)
 			{
 				foreach (MonoBehaviour script in t.gameObject.components.OfType<MonoBehaviour>().ToList())
 				{
-					Host.Call(script, methodName, value);
+					heard |= Host.Call(script, methodName, value);
 				}
+			}
+			if (!heard)
+			{
+				Console.WriteLine("SendMessage " + methodName + " has no receiver!");
 			}
 		}
 	}
