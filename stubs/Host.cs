@@ -1,6 +1,7 @@
 // Stand-in for Unity: the engine's part, which the host (the tests, example/) drives. One Frame call runs
-// one frame as Unity runs it; clicks, touches, held buttons and trigger contacts come from the host; what a
-// player would see or hear change is written to the console, one line each, and kept in Said.
+// one frame as Unity runs it (a script shown in the middle of a frame starts on the next); clicks, touches,
+// held buttons and trigger contacts come from the host; what a player would see or hear change is written
+// to the console, one line each, and kept in Said.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -90,7 +91,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour script in Scripts())
 			{
-				if (script.gameObject.active)
+				if (script.started && script.gameObject.active)
 				{
 					Call(script, "Update");
 				}
@@ -105,7 +106,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour script in Scripts())
 			{
-				if (script.gameObject.active)
+				if (script.started && script.gameObject.active)
 				{
 					GUI.skin = null;
 					GUI.matrix = Matrix4x4.identity;
