@@ -93,8 +93,6 @@ public abstract class Play
 
 	protected static string[] Labels() => Host.Buttons.Select(b => b.Label).ToArray();
 
-	protected static T Skin<T>(string name) where T : UnityEngine.Object, new() => new T { name = name };
-
 	// A finger put on (or moved on) a touch pad, DX pixels right of its middle, for one frame.
 	protected static void Press(GUITexture pad, float dx = 0f)
 	{
