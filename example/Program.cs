@@ -63,7 +63,8 @@ static class Program
 				break;
 			case "touch":
 			case "release":
-				Touch(Find(w[1]), w[0] == "touch", w.Length > 2 ? Number(w[2]) : 0f);
+				GameObject button = Find(w[1]);
+				Host.Touch(button.GetComponent<GUITexture>() ?? throw new ArgumentException(button.name + " is not a button"), w[0] == "touch", w.Length > 2 ? Number(w[2]) : 0f);
 				Frame();
 				break;
 			case "stick":
@@ -87,20 +88,6 @@ static class Program
 	static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
 	static GameObject Find(string name) => Host.Objects.FirstOrDefault(o => string.Equals(o.name, name, StringComparison.OrdinalIgnoreCase)) ?? throw new ArgumentException("no object " + name + " in this scene");
-
-	// A touch held on (or lifted from) an on-screen button, DX pixels right of its centre; one finger a button.
-	static void Touch(GameObject button, bool hold, float dx)
-	{
-		Rect r = button.GetComponent<GUITexture>()?.pixelInset ?? throw new ArgumentException(button.name + " is not a button");
-		int finger = Host.Objects.IndexOf(button);
-		int i = Host.Touches.FindIndex(t => t.fingerId == finger);
-		if (i < 0 && !hold)
-		{
-			throw new ArgumentException(button.name + " is not touched");
-		}
-		Touch touch = new Touch { fingerId = finger, position = new Vector2(r.x + r.width / 2f + dx, r.y + r.height / 2f), phase = hold ? (i < 0 ? TouchPhase.Began : TouchPhase.Moved) : TouchPhase.Ended };
-		if (i < 0) Host.Touches.Add(touch); else Host.Touches[i] = touch;
-	}
 
 	static void Frame()
 	{

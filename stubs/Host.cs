@@ -152,6 +152,19 @@ namespace UnityEngine
 			}
 		}
 
+		// A finger held on (or moved on, or lifted from) a touch pad, DX pixels right of its middle; one finger a pad.
+		public static void Touch(GUITexture pad, bool hold, float dx)
+		{
+			int i = Touches.FindIndex(t => t.fingerId == pad.GetHashCode());
+			if (i < 0 && !hold)
+			{
+				throw new ArgumentException(pad.name + " is not touched");
+			}
+			Rect r = pad.pixelInset;
+			Touch touch = new Touch { fingerId = pad.GetHashCode(), position = new Vector2(r.x + r.width / 2f + dx, r.y + r.height / 2f), phase = hold ? (i < 0 ? TouchPhase.Began : TouchPhase.Moved) : TouchPhase.Ended };
+			if (i < 0) Touches.Add(touch); else Touches[i] = touch;
+		}
+
 		internal static bool Button(Rect position, string label)
 		{
 			Rect place = GUI.matrix.Apply(position);

@@ -93,20 +93,16 @@ public abstract class Play
 
 	protected static string[] Labels() => Host.Buttons.Select(b => b.Label).ToArray();
 
-	// A finger put on (or moved on) a touch pad, DX pixels right of its middle, for one frame.
+	// A finger put on (or moved on) a touch pad, DX pixels right of its middle, or lifted, for one frame.
 	protected static void Press(GUITexture pad, float dx = 0f)
 	{
-		int i = Host.Touches.FindIndex(t => t.fingerId == pad.GetHashCode());
-		Rect r = pad.pixelInset;
-		Touch touch = new Touch { fingerId = pad.GetHashCode(), position = new Vector2(r.x + r.width / 2f + dx, r.y + r.height / 2f), phase = i < 0 ? TouchPhase.Began : TouchPhase.Moved };
-		if (i < 0) Host.Touches.Add(touch); else Host.Touches[i] = touch;
+		Host.Touch(pad, true, dx);
 		Host.Frame(Step);
 	}
 
 	protected static void Lift(GUITexture pad)
 	{
-		int i = Host.Touches.FindIndex(t => t.fingerId == pad.GetHashCode());
-		Host.Touches[i] = new Touch { fingerId = pad.GetHashCode(), position = Host.Touches[i].position, phase = TouchPhase.Ended };
+		Host.Touch(pad, false, 0f);
 		Host.Frame(Step);
 	}
 }
