@@ -497,22 +497,6 @@ namespace UnityEngine
 
 		internal bool started;
 
-		public virtual void Awake()
-		{
-		}
-
-		public virtual void Start()
-		{
-		}
-
-		public virtual void OnGUI()
-		{
-		}
-
-		public virtual void Main()
-		{
-		}
-
 		public void StartCoroutine(IEnumerator routine)
 		{
 			Host.Run(this, routine);

@@ -52,15 +52,15 @@ public class CMenu3 : UnityEngine.MonoBehaviour
     public bool Test = false;
     public UnityEngine.GUISkin StartSkin3;
     bool Preload = false;
-    public override void Awake()
+    public virtual void Awake()
     {
         scale = new UnityEngine.Vector2(UnityScript.Lang.UnityBuiltins.parseFloat(UnityEngine.Screen.width) / baseW,
                                   UnityScript.Lang.UnityBuiltins.parseFloat(UnityEngine.Screen.height) / baseH);
     }
-    public override void Start()
+    public virtual void Start()
     {
     }
-    public override void OnGUI()
+    public virtual void OnGUI()
     {
         bool testno = true;
         UnityEngine.GUI.skin = StartSkin;
@@ -163,7 +163,7 @@ public class CMenu3 : UnityEngine.MonoBehaviour
                                           ""))
             UnityEngine.Application.LoadLevel("ChooseMenu");
     }
-    public override void Main()
+    public virtual void Main()
     {
     }
 }
