@@ -21,6 +21,11 @@ public class CarTests : Play
 		Assert.False(Brake.BOk);
 		Assert.Equal(0, Brake.brakeOk);
 		Assert.Same(look.C1, look.guiTexture.texture);
+		Press(brake.StopButton);
+		Press(brake.StopButton, 150f);
+		Lift(brake.StopButton, 150f);
+		Assert.False(Brake.BOk);
+		Assert.Same(look.C1, look.guiTexture.texture);
 	}
 
 	[Fact]
@@ -41,6 +46,13 @@ public class CarTests : Play
 		Lift(gear.CButton);
 		Assert.False(GearChange.ChangeOk);
 		Assert.Equal("IdleCar", an.animation.Playing);
+		Press(Elsewhere());
+		Press(gear.CButton);
+		Lift(gear.CButton);
+		Assert.True(GearChange.ChangeOk);
+		Press(gear.CButton);
+		Lift(gear.CButton);
+		Assert.False(GearChange.ChangeOk);
 	}
 
 	[Fact]
@@ -69,6 +81,18 @@ public class CarTests : Play
 		Lift(wheel.Wheel);
 		Assert.False(S3.S3Ok);
 		Assert.Equal(0f, S3.wheelAngle);
+		Press(wheel.Wheel, -75f);
+		GUITexture other = Elsewhere();
+		Press(other);
+		Lift(other);
+		Assert.True(S3.S3Ok);
+		Assert.Equal("Left", an.animation.Playing);
+		Press(wheel.Wheel, 250f);
+		Lift(wheel.Wheel, 250f);
+		Assert.False(S3.S3Ok);
+		Assert.Equal(0f, S3.wheelAngle);
+		Seconds(Step);
+		Assert.Equal("IdleCar", an.animation.Playing);
 	}
 
 	[Fact]
@@ -90,9 +114,24 @@ public class CarTests : Play
 			seen += On() + ";";
 		}
 		Assert.Equal("camera2;camera3;camera4;camera2;", seen);
+		Press(Elsewhere());
+		for (int i = 0; i < 2; i++)
+		{
+			Press(cameras.StopButton);
+			Lift(cameras.StopButton);
+		}
+		Assert.Equal("camera4", On());
 		An.Win = true;
 		Seconds(Step);
 		Assert.Equal("camera5", On());
+	}
+
+	// A finger held down away from the driving buttons, as on another pad.
+	private static GUITexture Elsewhere()
+	{
+		GUITexture pad = new GameObject("Elsewhere").AddComponent<GUITexture>();
+		pad.pixelInset = new Rect(1000f, 0f, 100f, 100f);
+		return pad;
 	}
 
 	[Fact]

@@ -100,9 +100,9 @@ public abstract class Play
 		Host.Frame(Step);
 	}
 
-	protected static void Lift(GUITexture pad)
+	protected static void Lift(GUITexture pad, float dx = 0f)
 	{
-		Host.Touch(pad, false, 0f);
+		Host.Touch(pad, false, dx);
 		Host.Frame(Step);
 	}
 }

@@ -42,7 +42,7 @@ public class GearChange : MonoBehaviour
                             this.cantouch = true;
                         }
                     }
-                    if (Input.GetTouch(0).phase == TouchPhase.Ended)
+                    if (touch.phase == TouchPhase.Ended)
                     {
                         this.cantouch = false;
                     }

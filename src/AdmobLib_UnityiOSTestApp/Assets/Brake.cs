@@ -12,6 +12,8 @@ public class Brake : MonoBehaviour
 	[NonSerialized]
 	public static bool BOk;
 
+	public int finger;
+
 	public virtual void Start()
 	{
 		Brake.brakeOk = 0;
@@ -33,8 +35,9 @@ public class Brake : MonoBehaviour
 					{
 						Brake.brakeOk = 1;
 						Brake.BOk = true;
+						finger = touch.fingerId;
 					}
-					if (Input.GetTouch(i).phase == TouchPhase.Ended && ((GUIElement)StopButton).HitTest(touch.position))
+					if (Input.GetTouch(i).phase == TouchPhase.Ended && touch.fingerId == finger)
 					{
 						Brake.brakeOk = 0;
 						Brake.BOk = false;

@@ -50,7 +50,7 @@ public class CamChange : MonoBehaviour
 					camc = true;
 					ChangeCam++;
 				}
-				if (Input.GetTouch(0).phase == TouchPhase.Ended)
+				if (touch.phase == TouchPhase.Ended)
 				{
 					camc = false;
 				}

@@ -12,6 +12,8 @@ public class S3 : MonoBehaviour
 	[NonSerialized]
 	public static float wheelAngle;
 
+	public int finger;
+
 	public virtual void Start()
 	{
 		S3.S3Ok = false;
@@ -31,8 +33,9 @@ public class S3 : MonoBehaviour
 				{
 					S3.S3Ok = true;
 					S3.wheelAngle = Mathf.Clamp(Wheel.pixelInset.x + Wheel.pixelInset.width / 2f - touch.position.x, -150f, 150f);
+					finger = touch.fingerId;
 				}
-				if (touch.phase == TouchPhase.Ended && ((GUIElement)Wheel).HitTest(touch.position))
+				if (touch.phase == TouchPhase.Ended && touch.fingerId == finger)
 				{
 					S3.S3Ok = false;
 					S3.wheelAngle = 0f;
