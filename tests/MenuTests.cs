@@ -26,7 +26,7 @@ public class MenuTests : Play
 		Assert.Equal("ChooseMenu", Host.LevelAsked);
 	}
 
-	// Pages 2-4 override Awake/OnGUI and place their buttons otherwise: 2 by Button2Pos on, 3 and 4 by fixed places.
+	// Pages 2-4 have their own Awake/OnGUI and place their buttons otherwise: 2 by Button2Pos on, 3 and 4 by fixed places.
 	[Theory]
 	[InlineData(typeof(CMenu2), 9, 200f, 100f)]
 	[InlineData(typeof(CMenu3), 17, 15f, 105f)]
