@@ -180,14 +180,14 @@ public class An : MonoBehaviour
 		An.GetCarOk = false;
 		An.OpenD = false;
 		An.OutOk = false;
-		((Component)this).animation.wrapMode = WrapMode.Loop;
-		((Component)this).animation.CrossFade("IDLE");
-		((Component)this).animation["In"].wrapMode = WrapMode.Once;
-		((Component)this).animation["Lose"].wrapMode = WrapMode.Once;
-		((Component)this).animation["TakeOff"].wrapMode = WrapMode.Once;
-		((Component)this).animation["Out"].wrapMode = WrapMode.Once;
-		((Component)this).animation["Left"].wrapMode = WrapMode.Once;
-		((Component)this).animation["Right"].wrapMode = WrapMode.Once;
+		animation.wrapMode = WrapMode.Loop;
+		animation.CrossFade("IDLE");
+		animation["In"].wrapMode = WrapMode.Once;
+		animation["Lose"].wrapMode = WrapMode.Once;
+		animation["TakeOff"].wrapMode = WrapMode.Once;
+		animation["Out"].wrapMode = WrapMode.Once;
+		animation["Left"].wrapMode = WrapMode.Once;
+		animation["Right"].wrapMode = WrapMode.Once;
 		An.OutAn = false;
 		An.Win = false;
 	}
@@ -202,45 +202,45 @@ public class An : MonoBehaviour
 		bool flag = true;
 		if (An.Win == flag && !CanAD)
 		{
-			((MonoBehaviour)this).StartCoroutine(AD());
+			StartCoroutine(AD());
 			CanAD = true;
 		}
 		if (OPENAU.CanOpenSh == flag && !An.TakeOff)
 		{
-			((Component)this).animation.CrossFade("TakeOff", IdleBlendTime);
-			((Component)this).animation["TakeOff"].speed = IdleAnimSpeed;
+			animation.CrossFade("TakeOff", IdleBlendTime);
+			animation["TakeOff"].speed = IdleAnimSpeed;
 			An.TakeOff = true;
-			((MonoBehaviour)this).StartCoroutine(TakeOffCan());
+			StartCoroutine(TakeOffCan());
 		}
 		if (ExitOk == flag && !S3.S3Ok && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
-			((Component)this).animation.CrossFade("IdleCar", IdleBlendTime);
-			((Component)this).animation["IdleCar"].speed = IdleAnimSpeed;
+			animation.CrossFade("IdleCar", IdleBlendTime);
+			animation["IdleCar"].speed = IdleAnimSpeed;
 		}
 		if (ExitOk == flag && S3.S3Ok == flag && !(new Vector3(S3.wheelAngle, 0f, 0f).x <= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
-			((Component)this).animation["Left"].normalizedTime = S3.wheelAngle / 150f;
-			((Component)this).animation.CrossFade("Left", TurnBlendTime);
-			((Component)this).animation["Left"].speed = TurnAnimSpeed;
+			animation["Left"].normalizedTime = S3.wheelAngle / 150f;
+			animation.CrossFade("Left", TurnBlendTime);
+			animation["Left"].speed = TurnAnimSpeed;
 		}
 		if (ExitOk == flag && S3.S3Ok == flag && !(new Vector3(S3.wheelAngle, 0f, 0f).x >= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
-			((Component)this).animation["Right"].normalizedTime = (0f - S3.wheelAngle) / 150f;
-			((Component)this).animation.CrossFade("Right", TurnBlendTime);
-			((Component)this).animation["Right"].speed = TurnAnimSpeed;
+			animation["Right"].normalizedTime = (0f - S3.wheelAngle) / 150f;
+			animation.CrossFade("Right", TurnBlendTime);
+			animation["Right"].speed = TurnAnimSpeed;
 		}
 		if (ExitOk == flag && GearChange.ChangeOk == flag && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
-			((Component)this).animation.CrossFade("Back", TurnBlendTime);
-			((Component)this).animation["Back"].speed = TurnAnimSpeed;
+			animation.CrossFade("Back", TurnBlendTime);
+			animation["Back"].speed = TurnAnimSpeed;
 		}
 		if (Crack.CrackOver == flag)
 		{
-			((MonoBehaviour)this).StartCoroutine(Lose());
+			StartCoroutine(Lose());
 			if (!s)
 			{
-				((Component)this).animation.CrossFade("Lose", IdleBlendTime);
-				((Component)this).animation["Lose"].speed = IdleAnimSpeed;
+				animation.CrossFade("Lose", IdleBlendTime);
+				animation["Lose"].speed = IdleAnimSpeed;
 				s = true;
 			}
 		}
@@ -249,25 +249,25 @@ public class An : MonoBehaviour
 			K.SetActiveRecursively(true);
 			if (!s)
 			{
-				((Component)this).animation.CrossFade("Lose", IdleBlendTime);
-				((Component)this).animation["Lose"].speed = IdleAnimSpeed;
+				animation.CrossFade("Lose", IdleBlendTime);
+				animation["Lose"].speed = IdleAnimSpeed;
 				s = true;
 			}
 		}
 		if (Hbar.TimeOver == flag && !Crack.CrackOver && !An.Win && !TimeOverOk)
 		{
-			((MonoBehaviour)this).StartCoroutine(AD());
+			StartCoroutine(AD());
 			TimeOverOk = true;
-			((Component)this).audio.PlayOneShot(BoSound);
-			((Component)this).audio.PlayOneShot(NoSound);
+			audio.PlayOneShot(BoSound);
+			audio.PlayOneShot(NoSound);
 		}
 		if (An.Win == flag && !SoundOk)
 		{
 			An.WinCan = true;
 			LevelGo();
 			SoundOk = true;
-			((Component)this).audio.PlayOneShot(WoSound);
-			((Component)this).audio.PlayOneShot(BoSound);
+			audio.PlayOneShot(WoSound);
+			audio.PlayOneShot(BoSound);
 		}
 		if (ParkCoundown.CoundownOk2 >= 4)
 		{
@@ -276,12 +276,12 @@ public class An : MonoBehaviour
 		if (An.Win == flag && GameStart.StartCanGo2 == flag)
 		{
 			W.SetActiveRecursively(true);
-			((Component)this).animation.CrossFade("Win", WinBlendTime);
-			((Component)this).animation["Win"].speed = WinAnimSpeed;
+			animation.CrossFade("Win", WinBlendTime);
+			animation["Win"].speed = WinAnimSpeed;
 			if (!WinOut)
 			{
 				An.InOk = false;
-				((MonoBehaviour)this).StartCoroutine(WinGo());
+				StartCoroutine(WinGo());
 				An.OutAn = true;
 				An.OpenD = false;
 				WinOut = true;
@@ -310,13 +310,13 @@ public class An : MonoBehaviour
 		}
 		if (An.InAn == flag)
 		{
-			((Component)this).animation.Play("In");
+			animation.Play("In");
 			An.InAn = false;
 		}
 		if (An.OutAn == flag)
 		{
-			((Component)this).animation.Play("Out");
-			((MonoBehaviour)this).StartCoroutine(OutCar());
+			animation.Play("Out");
+			StartCoroutine(OutCar());
 		}
 		if (!An.TakeOff && GameStart.StartCanGo2 == flag && !GameButton.PauseOk && !An.GetCar && !An.OutAn && !An.Win)
 		{
@@ -324,28 +324,28 @@ public class An : MonoBehaviour
 			{
 				if (Input.GetButton("Run"))
 				{
-					((Component)this).animation.CrossFade("RUN");
-					((Component)this).animation["RUN"].speed = RunAnimSpeed;
+					animation.CrossFade("RUN");
+					animation["RUN"].speed = RunAnimSpeed;
 					if (!(An.ManStick.y >= -0.2f))
 					{
-						((Component)this).animation["RUN"].speed = 0f - RunAnimSpeed;
+						animation["RUN"].speed = 0f - RunAnimSpeed;
 					}
 				}
 				else
 				{
 					if (!An.Take)
 					{
-						((Component)this).animation.CrossFade("RUN");
-						((Component)this).animation["RUN"].speed = WalkAnimSpeed;
+						animation.CrossFade("RUN");
+						animation["RUN"].speed = WalkAnimSpeed;
 					}
 					if (An.Take == flag)
 					{
-						((Component)this).animation.CrossFade("ManAui");
-						((Component)this).animation["ManAui"].speed = RunAnimSpeed;
+						animation.CrossFade("ManAui");
+						animation["ManAui"].speed = RunAnimSpeed;
 					}
 					if (!(An.ManStick.y >= -0.2f))
 					{
-						((Component)this).animation["RUN"].speed = 0f - WalkAnimSpeed;
+						animation["RUN"].speed = 0f - WalkAnimSpeed;
 					}
 				}
 			}
@@ -353,11 +353,11 @@ public class An : MonoBehaviour
 			{
 				if (!An.Take)
 				{
-					((Component)this).animation.CrossFade("IDLE");
+					animation.CrossFade("IDLE");
 				}
 				if (An.Take == flag)
 				{
-					((Component)this).animation.CrossFade("AuiIdle");
+					animation.CrossFade("AuiIdle");
 				}
 			}
 		}
@@ -391,7 +391,7 @@ public class An : MonoBehaviour
 				An.GetCar = true;
 				An.OutOk = true;
 				Outt = true;
-				((MonoBehaviour)this).StartCoroutine(E());
+				StartCoroutine(E());
 			}
 		}
 		if (!An.Take && An.OutOk == flag && ExitOk == flag && !An.Win && !Hbar.TimeOver && !Crack.CrackOver)
@@ -407,23 +407,23 @@ public class An : MonoBehaviour
 				An.OutAn = true;
 				An.OpenD = false;
 				ExitOk = false;
-				((MonoBehaviour)this).StartCoroutine(CanOut());
+				StartCoroutine(CanOut());
 			}
 		}
 		if (An.SHOpen == flag && !An.Take && !OPENAU.CanOpenSh && !Co && !TK && GUI.Button(new Rect(Button1Pos.x - Button1Size.x / 2f, Button1Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), string.Empty))
 		{
 			OPENAU.CanOpenSh = true;
 			TK = true;
-			((MonoBehaviour)this).StartCoroutine(TKK());
+			StartCoroutine(TKK());
 			An.Take = true;
-			((MonoBehaviour)this).StartCoroutine(Cok());
+			StartCoroutine(Cok());
 		}
 		if (An.SHOpen == flag && An.Take == flag && !OPENAU.CanOpenSh && !Co && !TK && GUI.Button(new Rect(Button1Pos.x - Button1Size.x / 2f, Button1Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), string.Empty))
 		{
 			OPENAU.CanOpenSh = true;
 			TK = true;
-			((MonoBehaviour)this).StartCoroutine(TKK());
-			((MonoBehaviour)this).StartCoroutine(Cok());
+			StartCoroutine(TKK());
+			StartCoroutine(Cok());
 			An.Take = false;
 		}
 	}
@@ -449,9 +449,9 @@ public class An : MonoBehaviour
 	public virtual IEnumerator WinGo()
 	{
 		yield return new WaitForSeconds(2f);
-		Vector3 position = ((Component)this).transform.position;
+		Vector3 position = transform.position;
 		position.y = 0.1f;
-		((Component)this).transform.position = position;
+		transform.position = position;
 	}
 
 	public virtual IEnumerator CanOut()
@@ -479,9 +479,9 @@ public class An : MonoBehaviour
 		L.SetActiveRecursively(true);
 		if (!SoundOk)
 		{
-			((MonoBehaviour)this).StartCoroutine(AD());
+			StartCoroutine(AD());
 			SoundOk = true;
-			((Component)this).audio.PlayOneShot(BoSound);
+			audio.PlayOneShot(BoSound);
 		}
 	}
 

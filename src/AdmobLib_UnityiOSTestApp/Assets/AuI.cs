@@ -22,22 +22,22 @@ public class AuI : MonoBehaviour
 		}
 		if (OPENAU.CanOpenSh == flag && !An.TakeOff && !An.Take)
 		{
-			((MonoBehaviour)this).StartCoroutine(FindClosestBody2());
+			StartCoroutine(FindClosestBody2());
 		}
 	}
 
 	public virtual void FindClosestBody()
 	{
-		((Component)this).gameObject.transform.parent = closest.transform;
-		((Component)this).transform.position = closest.transform.position;
-		((Component)this).transform.rotation = closest.transform.rotation;
+		gameObject.transform.parent = closest.transform;
+		transform.position = closest.transform.position;
+		transform.rotation = closest.transform.rotation;
 	}
 
 	public virtual IEnumerator FindClosestBody2()
 	{
 		yield return new WaitForSeconds(2f);
-		((Component)this).gameObject.transform.parent = closest2.transform;
-		((Component)this).transform.position = closest2.transform.position;
-		((Component)this).transform.rotation = closest2.transform.rotation;
+		gameObject.transform.parent = closest2.transform;
+		transform.position = closest2.transform.position;
+		transform.rotation = closest2.transform.rotation;
 	}
 }

@@ -17,13 +17,13 @@ public class AuSound : MonoBehaviour
 		bool flag = true;
 		if (HurtMan.CanUp == flag && An.GetCar == flag && !AuS)
 		{
-			((Component)this).audio.Play();
-			((Component)this).audio.loop = true;
+			audio.Play();
+			audio.loop = true;
 			AuS = true;
 		}
 		if (An.Win == flag)
 		{
-			((Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 }

@@ -16,7 +16,7 @@ public class BMAN : MonoBehaviour
 	{
 		BMAN.BIn = false;
 		CanUp = false;
-		((Component)this).animation.Play("BIdle");
+		animation.Play("BIdle");
 	}
 
 	public virtual void Update()
@@ -29,7 +29,7 @@ public class BMAN : MonoBehaviour
 
 	public virtual void ApplyDamageO(bool O)
 	{
-		((Component)this).animation.Play("BOut");
+		animation.Play("BOut");
 	}
 
 	public virtual void ApplyDamageB(bool B)
@@ -38,11 +38,11 @@ public class BMAN : MonoBehaviour
 		if (B == flag && !CanUp)
 		{
 			FindClosestBody();
-			((Component)this).SendMessageUpwards("ApplyDamageC", (object)true);
-			((Component)this).animation.Play("BOPEN");
+			SendMessageUpwards("ApplyDamageC", true);
+			animation.Play("BOPEN");
 			BMAN.BIn = true;
-			((MonoBehaviour)this).StartCoroutine(INCR());
-			((Component)this).collider.enabled = false;
+			StartCoroutine(INCR());
+			collider.enabled = false;
 			CanUp = true;
 		}
 	}
@@ -53,7 +53,7 @@ public class BMAN : MonoBehaviour
 		array = GameObject.FindGameObjectsWithTag("Car1");
 		GameObject result = null;
 		float num = float.PositiveInfinity;
-		Vector3 position = ((Component)this).transform.position;
+		Vector3 position = transform.position;
 		for (int i = 0; i < array.Length; i++)
 		{
 			Vector3 offset = array[i].transform.position - position;
@@ -62,8 +62,8 @@ public class BMAN : MonoBehaviour
 			{
 				result = array[i];
 				num = sqrMagnitude;
-				((Component)this).transform.position = result.transform.position;
-				((Component)this).transform.rotation = result.transform.rotation;
+				transform.position = result.transform.position;
+				transform.rotation = result.transform.rotation;
 			}
 		}
 		return result;
@@ -72,6 +72,6 @@ public class BMAN : MonoBehaviour
 	public virtual IEnumerator INCR()
 	{
 		yield return new WaitForSeconds(2f);
-		((Component)this).animation.Play("INCAR");
+		animation.Play("INCAR");
 	}
 }

@@ -17,7 +17,7 @@ public class BMANGOAL : MonoBehaviour
 		bool flag = true;
 		if (C == flag)
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject, 2f);
+			UnityEngine.Object.Destroy(gameObject, 2f);
 		}
 	}
 }

@@ -19,14 +19,14 @@ public class BOpen : MonoBehaviour
 		bool flag = true;
 		if (BMAN.BIn == flag && !BOpen.b)
 		{
-			((Component)this).animation.Play("Open");
-			((Component)this).audio.PlayOneShot(DoorSound);
+			animation.Play("Open");
+			audio.PlayOneShot(DoorSound);
 			BOpen.b = true;
 		}
 		if (GOALGO.CanDown == flag)
 		{
-			((Component)this).animation.Play("Open");
-			((Component)this).audio.PlayOneShot(DoorSound);
+			animation.Play("Open");
+			audio.PlayOneShot(DoorSound);
 			GOALGO.CanDown = false;
 		}
 	}

@@ -31,7 +31,7 @@ public class Brake : MonoBehaviour
 				for (int i = 0; i < touchCount; i++)
 				{
 					Touch touch = Input.GetTouch(i);
-					if (((GUIElement)StopButton).HitTest(touch.position))
+					if (StopButton.HitTest(touch.position))
 					{
 						Brake.brakeOk = 1;
 						Brake.BOk = true;

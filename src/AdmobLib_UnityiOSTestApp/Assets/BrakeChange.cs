@@ -17,11 +17,11 @@ public class BrakeChange : MonoBehaviour
 		bool flag = true;
 		if (!Brake.BOk)
 		{
-			((Component)this).guiTexture.texture = C1;
+			guiTexture.texture = C1;
 		}
 		if (Brake.BOk == flag)
 		{
-			((Component)this).guiTexture.texture = C2;
+			guiTexture.texture = C2;
 		}
 	}
 }

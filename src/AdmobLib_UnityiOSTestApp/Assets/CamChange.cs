@@ -45,7 +45,7 @@ public class CamChange : MonoBehaviour
 			for (int i = 0; i < touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (((GUIElement)StopButton).HitTest(touch.position) && !camc)
+				if (StopButton.HitTest(touch.position) && !camc)
 				{
 					camc = true;
 					ChangeCam++;
@@ -58,35 +58,35 @@ public class CamChange : MonoBehaviour
 		}
 		if (ChangeCam == 0)
 		{
-			((Behaviour)camera1).enabled = true;
-			((Behaviour)camera2).enabled = false;
-			((Behaviour)camera3).enabled = false;
-			((Behaviour)camera4).enabled = false;
-			((Behaviour)camera5).enabled = false;
+			camera1.enabled = true;
+			camera2.enabled = false;
+			camera3.enabled = false;
+			camera4.enabled = false;
+			camera5.enabled = false;
 		}
 		if (An.GetCar == flag && !An.Win && (ChangeCam == 1 || An.GetCar == flag))
 		{
-			((Behaviour)camera1).enabled = false;
-			((Behaviour)camera2).enabled = true;
-			((Behaviour)camera3).enabled = false;
-			((Behaviour)camera4).enabled = false;
-			((Behaviour)camera5).enabled = false;
+			camera1.enabled = false;
+			camera2.enabled = true;
+			camera3.enabled = false;
+			camera4.enabled = false;
+			camera5.enabled = false;
 		}
 		if (ChangeCam == 2)
 		{
-			((Behaviour)camera1).enabled = false;
-			((Behaviour)camera2).enabled = false;
-			((Behaviour)camera3).enabled = true;
-			((Behaviour)camera4).enabled = false;
-			((Behaviour)camera5).enabled = false;
+			camera1.enabled = false;
+			camera2.enabled = false;
+			camera3.enabled = true;
+			camera4.enabled = false;
+			camera5.enabled = false;
 		}
 		if (ChangeCam == 3)
 		{
-			((Behaviour)camera1).enabled = false;
-			((Behaviour)camera2).enabled = false;
-			((Behaviour)camera3).enabled = false;
-			((Behaviour)camera4).enabled = true;
-			((Behaviour)camera5).enabled = false;
+			camera1.enabled = false;
+			camera2.enabled = false;
+			camera3.enabled = false;
+			camera4.enabled = true;
+			camera5.enabled = false;
 		}
 		if (ChangeCam == 4)
 		{
@@ -94,11 +94,11 @@ public class CamChange : MonoBehaviour
 		}
 		if (ChangeCam == 5)
 		{
-			((Behaviour)camera1).enabled = false;
-			((Behaviour)camera2).enabled = false;
-			((Behaviour)camera3).enabled = false;
-			((Behaviour)camera4).enabled = false;
-			((Behaviour)camera5).enabled = true;
+			camera1.enabled = false;
+			camera2.enabled = false;
+			camera3.enabled = false;
+			camera4.enabled = false;
+			camera5.enabled = true;
 		}
 	}
 }

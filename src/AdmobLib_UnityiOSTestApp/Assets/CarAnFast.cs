@@ -12,6 +12,6 @@ public class CarAnFast : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).animation["CarAn"].speed = Speeds;
+		animation["CarAn"].speed = Speeds;
 	}
 }

@@ -23,7 +23,7 @@ public class CarChange : MonoBehaviour
 		bool flag = true;
 		if (damage == flag)
 		{
-			((MonoBehaviour)this).StartCoroutine(WaitCar());
+			StartCoroutine(WaitCar());
 		}
 		if (!damage)
 		{

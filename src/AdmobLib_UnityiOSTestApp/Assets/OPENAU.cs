@@ -22,10 +22,10 @@ public class OPENAU : MonoBehaviour
 		bool flag = true;
 		if (OPENAU.CanOpenSh == flag && !a)
 		{
-			((Component)this).animation.Play("Open");
-			((Component)this).audio.PlayOneShot(DoorSound);
+			animation.Play("Open");
+			audio.PlayOneShot(DoorSound);
 			a = true;
-			((MonoBehaviour)this).StartCoroutine(Shut());
+			StartCoroutine(Shut());
 		}
 	}
 

@@ -21,14 +21,14 @@ public class Open : MonoBehaviour
 		bool flag = true;
 		if (An.OpenD == flag && !a)
 		{
-			((Component)this).animation.Play("Open");
-			((Component)this).audio.PlayOneShot(DoorSound);
+			animation.Play("Open");
+			audio.PlayOneShot(DoorSound);
 		}
 		a = An.OpenD;
 		if (An.OutAn == flag && !Open.OutS)
 		{
-			((Component)this).animation.Play("Open");
-			((Component)this).audio.PlayOneShot(DoorSound);
+			animation.Play("Open");
+			audio.PlayOneShot(DoorSound);
 			Open.OutS = true;
 		}
 	}

@@ -29,7 +29,7 @@ public class S3 : MonoBehaviour
 			for (int i = 0; i < touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (((GUIElement)Wheel).HitTest(touch.position))
+				if (Wheel.HitTest(touch.position))
 				{
 					S3.S3Ok = true;
 					S3.wheelAngle = Mathf.Clamp(Wheel.pixelInset.x + Wheel.pixelInset.width / 2f - touch.position.x, -150f, 150f);
