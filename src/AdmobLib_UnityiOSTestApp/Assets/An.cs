@@ -217,13 +217,13 @@ public class An : MonoBehaviour
 			animation.CrossFade("IdleCar", IdleBlendTime);
 			animation["IdleCar"].speed = IdleAnimSpeed;
 		}
-		if (ExitOk == flag && S3.S3Ok == flag && !(new Vector3(S3.wheelAngle, 0f, 0f).x <= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
+		if (ExitOk == flag && S3.S3Ok == flag && !(S3.wheelAngle <= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
 			animation["Left"].normalizedTime = S3.wheelAngle / 150f;
 			animation.CrossFade("Left", TurnBlendTime);
 			animation["Left"].speed = TurnAnimSpeed;
 		}
-		if (ExitOk == flag && S3.S3Ok == flag && !(new Vector3(S3.wheelAngle, 0f, 0f).x >= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
+		if (ExitOk == flag && S3.S3Ok == flag && !(S3.wheelAngle >= 0f) && !GearChange.ChangeOk && !Crack.CrackOver && !An.Win && !Hbar.TimeOver)
 		{
 			animation["Right"].normalizedTime = (0f - S3.wheelAngle) / 150f;
 			animation.CrossFade("Right", TurnBlendTime);
