@@ -23,10 +23,10 @@ public class GearChange : MonoBehaviour
         bool flag = true;
         if (An.GetCar == flag)
         {
-            int num = Input.touchCount;
-            if (num > 0)
+            int touchCount = Input.touchCount;
+            if (touchCount > 0)
             {
-                for (int i = 0; i < num; ++i)
+                for (int i = 0; i < touchCount; ++i)
                 {
                     Touch touch = Input.GetTouch(i);
                     if (this.CButton.HitTest(touch.position))

@@ -49,19 +49,18 @@ public class BMAN : MonoBehaviour
 
 	public virtual GameObject FindClosestBody()
 	{
-		GameObject[] array = null;
-		array = GameObject.FindGameObjectsWithTag("Car1");
+		GameObject[] cars = GameObject.FindGameObjectsWithTag("Car1");
 		GameObject result = null;
-		float num = float.PositiveInfinity;
+		float closestDistance = float.PositiveInfinity;
 		Vector3 position = transform.position;
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < cars.Length; i++)
 		{
-			Vector3 offset = array[i].transform.position - position;
+			Vector3 offset = cars[i].transform.position - position;
 			float sqrMagnitude = offset.sqrMagnitude;
-			if (!(sqrMagnitude >= num))
+			if (!(sqrMagnitude >= closestDistance))
 			{
-				result = array[i];
-				num = sqrMagnitude;
+				result = cars[i];
+				closestDistance = sqrMagnitude;
 				transform.position = result.transform.position;
 				transform.rotation = result.transform.rotation;
 			}
