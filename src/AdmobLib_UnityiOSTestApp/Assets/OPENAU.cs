@@ -10,7 +10,7 @@ public class OPENAU : MonoBehaviour
 	[NonSerialized]
 	public static bool CanOpenSh;
 
-	public bool a;
+	public bool Opening;
 
 	public virtual void Start()
 	{
@@ -20,11 +20,11 @@ public class OPENAU : MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		if (OPENAU.CanOpenSh == flag && !a)
+		if (OPENAU.CanOpenSh == flag && !Opening)
 		{
 			animation.Play("Open");
 			audio.PlayOneShot(DoorSound);
-			a = true;
+			Opening = true;
 			StartCoroutine(Shut());
 		}
 	}
@@ -33,7 +33,7 @@ public class OPENAU : MonoBehaviour
 	{
 		yield return new WaitForSeconds(2f);
 		OPENAU.CanOpenSh = false;
-		a = false;
+		Opening = false;
 	}
 
 	public virtual void OnTriggerEnter(Collider c)

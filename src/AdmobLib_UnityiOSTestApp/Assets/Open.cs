@@ -9,7 +9,7 @@ public class Open : MonoBehaviour
 	[NonSerialized]
 	public static bool OutS;
 
-	public bool a;
+	public bool DoorOpen;
 
 	public virtual void Start()
 	{
@@ -19,12 +19,12 @@ public class Open : MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		if (An.OpenD == flag && !a)
+		if (An.OpenD == flag && !DoorOpen)
 		{
 			animation.Play("Open");
 			audio.PlayOneShot(DoorSound);
 		}
-		a = An.OpenD;
+		DoorOpen = An.OpenD;
 		if (An.OutAn == flag && !Open.OutS)
 		{
 			animation.Play("Open");
