@@ -37,7 +37,7 @@ public class Brake : MonoBehaviour
 						Brake.BOk = true;
 						finger = touch.fingerId;
 					}
-					if (Input.GetTouch(i).phase == TouchPhase.Ended && touch.fingerId == finger)
+					if (touch.phase == TouchPhase.Ended && touch.fingerId == finger)
 					{
 						Brake.brakeOk = 0;
 						Brake.BOk = false;
